@@ -77,6 +77,8 @@ namespace SwiftSoftware
             this.panel8 = new System.Windows.Forms.Panel();
             this.label7 = new System.Windows.Forms.Label();
             this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
+            this.panel14 = new System.Windows.Forms.Panel();
+            this.buttonNew = new System.Windows.Forms.Button();
             this.panel16 = new System.Windows.Forms.Panel();
             this.buttonAll = new System.Windows.Forms.Button();
             this.label9 = new System.Windows.Forms.Label();
@@ -131,6 +133,7 @@ namespace SwiftSoftware
             this.groupBox2.SuspendLayout();
             this.panel17.SuspendLayout();
             this.panel8.SuspendLayout();
+            this.panel14.SuspendLayout();
             this.panel16.SuspendLayout();
             this.panel3.SuspendLayout();
             this.panelAdv.SuspendLayout();
@@ -528,6 +531,7 @@ namespace SwiftSoftware
             // 
             this.groupBox2.Controls.Add(this.panel17);
             this.groupBox2.Controls.Add(this.panel8);
+            this.groupBox2.Controls.Add(this.panel14);
             this.groupBox2.Controls.Add(this.panel16);
             this.groupBox2.Controls.Add(this.label9);
             resources.ApplyResources(this.groupBox2, "groupBox2");
@@ -568,6 +572,22 @@ namespace SwiftSoftware
             resources.ApplyResources(this.dateTimePicker1, "dateTimePicker1");
             this.dateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dateTimePicker1.Name = "dateTimePicker1";
+            // 
+            // panel14
+            // 
+            this.panel14.Controls.Add(this.buttonNew);
+            resources.ApplyResources(this.panel14, "panel14");
+            this.panel14.Name = "panel14";
+            // 
+            // buttonNew
+            // 
+            this.buttonNew.BackColor = System.Drawing.Color.FromArgb(255, 105, 82);
+            resources.ApplyResources(this.buttonNew, "buttonNew");
+            this.buttonNew.FlatAppearance.BorderColor = System.Drawing.Color.Black;
+            this.buttonNew.ForeColor = System.Drawing.Color.White;
+            this.buttonNew.Name = "buttonNew";
+            this.buttonNew.UseVisualStyleBackColor = false;
+            this.buttonNew.Click += new System.EventHandler(this.buttonNew_Click);
             // 
             // panel16
             // 
@@ -825,6 +845,7 @@ namespace SwiftSoftware
             this.groupBox2.ResumeLayout(false);
             this.panel17.ResumeLayout(false);
             this.panel8.ResumeLayout(false);
+            this.panel14.ResumeLayout(false);
             this.panel16.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
@@ -920,6 +941,8 @@ namespace SwiftSoftware
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Panel panel17;
         private System.Windows.Forms.Panel panel16;
+        private System.Windows.Forms.Panel panel14;
+        private System.Windows.Forms.Button buttonNew;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.ToolStripMenuItem portuguêsToolStripMenuItemPort;
         private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;

@@ -1,0 +1,19 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace SwiftSoftware
+{
+    public partial class About : Form
+    {
+        public About()
+        {
+            InitializeComponent();
+            //shows the name, version and copyright of the software
+            Assembly assembly = Assembly.GetExecutingAssembly();
+            labelProductName.Text = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute))).Product;
+            labelVersion.Text = string.Format("V{0}", assembly.GetName().Version.ToString(3));
+            labelCopyright.Text = ((AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyCopyrightAttribute))).Copyright;
+        }
+    }
+}
