@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SwiftSoftware.Tests
+{
+    /// <summary>
+    /// Runs Form1 on its own UI thread with Application.Run, as Program does, and reaches its
+    /// members by reflection from the test thread.
+    /// </summary>
+    sealed class Window : IDisposable
+    {
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+        /// <summary>Mono's Windows Forms wants one UI thread, so every window runs on this one.</summary>
+        static readonly BlockingCollection<Action> UiThread = new BlockingCollection<Action>();
+        readonly ManualResetEventSlim closed = new ManualResetEventSlim();
+        public Form1 Form;
+        /// <summary>The captions of the dialogs closed while waiting.</summary>
+        public readonly List<string> Dialogs = new List<string>();
+
+        static Window()
+        {
+            var thread = new Thread(() => { foreach (Action window in UiThread.GetConsumingEnumerable()) window(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public Window()
+        {
+            typeof(Form1).GetField("DefaultTimeout", Members).SetValue(null, 500);
+            var shown = new ManualResetEventSlim();
+            UiThread.Add(() =>
+            {
+                Form = new Form1();
+                Form.Shown += (s, e) => shown.Set();
+                Application.Run(Form);
+                closed.Set();
+            });
+            Assert.True(shown.Wait(20000), "Form1 did not open");
+        }
+
+        /// <summary>Points the instrument stand-in at a copy of its sample state, or at the given lines.</summary>
+        public static string Instrument(params string[] lines)
+        {
+            string path = Path.GetTempFileName();
+            if (lines.Length == 0)
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "instrument.txt"), path, true);
+            else
+                File.WriteAllLines(path, lines);
+            Environment.SetEnvironmentVariable("SWIFT_INSTRUMENT", path);
+            return path;
+        }
+
+        public T Call<T>(Func<T> f) => (T)Form.Invoke(f);
+        public void Call(Action a) => Form.Invoke(a);
+
+        public T Field<T>(string name) => Call(() => (T)typeof(Form1).GetField(name, Members).GetValue(Form));
+        public void SetField(string name, object value) => Call(() => typeof(Form1).GetField(name, Members).SetValue(Form, value));
+        public void Method(string name, params object[] args) => Call(() => typeof(Form1).GetMethod(name, Members).Invoke(Form, args));
+
+        /// <summary>Raises a control's Click event as a click on it does.</summary>
+        public void Click(string control) => Call(() => typeof(Control).GetMethod("OnClick", Members).Invoke(Field<Control>(control), new object[] { EventArgs.Empty }));
+
+        public static object Setting(string name)
+        {
+            Type settings = typeof(Form1).Assembly.GetType("SwiftSoftware.Properties.Settings");
+            return settings.GetProperty(name).GetValue(settings.GetProperty("Default").GetValue(null));
+        }
+
+        public static string Resource(string name)
+        {
+            Type resources = typeof(Form1).Assembly.GetType("SwiftSoftware.Properties.Resources");
+            return (string)resources.GetProperty(name, Members).GetValue(null);
+        }
+
+        /// <summary>The text of a history line, without its date and time.</summary>
+        public static string Line(string name) => Resource(name).Replace("{0}", "").Replace("{1}", "").Trim();
+
+        /// <summary>Waits until the condition holds on the UI thread.</summary>
+        public void WaitFor(Func<bool> condition, int milliseconds = 20000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!Call(condition))
+            {
+                Assert.True(watch.ElapsedMilliseconds < milliseconds, "timed out");
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>Waits for a form other than Form1, such as a message box, and returns it.</summary>
+        public Form Dialog()
+        {
+            Form dialog = null;
+            WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible)) != null);
+            return dialog;
+        }
+
+        /// <summary>
+        /// Starts a job and waits for its history line, closing the message boxes it shows on
+        /// the way, and returns that line.
+        /// </summary>
+        public string Run(Action start)
+        {
+            ListBox history = Field<ListBox>("listBoxHistory");
+            int before = Call(() => history.Items.Count);
+            Call(start);
+            WaitFor(() =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToList())
+                {
+                    Dialogs.Add(dialog.Text);
+                    dialog.Close();
+                }
+                return history.Items.Count > before;
+            });
+            return Call(() => (string)history.Items[history.Items.Count - 1]);
+        }
+
+        public string Get() => Run(() => Field<Button>("buttonGet").PerformClick());
+
+        /// <summary>Whether Application.Run has returned, as it does once the window closes.</summary>
+        public bool Closed => closed.Wait(5000);
+
+        public void Dispose()
+        {
+            if (!closed.IsSet)
+                Form.BeginInvoke(new Action(Form.Close));
+            closed.Wait(20000);
+        }
+    }
+}
