@@ -60,8 +60,16 @@ namespace SwiftSoftware.Tests
             return path;
         }
 
-        public T Call<T>(Func<T> f) => (T)Form.Invoke(f);
-        public void Call(Action a) => Form.Invoke(a);
+        /// <summary>
+        /// Runs on the UI thread in its own context, as a click does: without SuppressFlow the
+        /// call would run under the test thread's context, culture included.
+        /// </summary>
+        public T Call<T>(Func<T> f)
+        {
+            using (ExecutionContext.SuppressFlow())
+                return (T)Form.Invoke(f);
+        }
+        public void Call(Action a) => Call(() => { a(); return 0; });
 
         public T Field<T>(string name) => Call(() => (T)typeof(Form1).GetField(name, Members).GetValue(Form));
         public void SetField(string name, object value) => Call(() => typeof(Form1).GetField(name, Members).SetValue(Form, value));
