@@ -66,6 +66,8 @@ namespace SwiftSoftware.Tests
         /// </summary>
         public T Call<T>(Func<T> f)
         {
+            if (!Form.InvokeRequired)
+                return f();
             using (ExecutionContext.SuppressFlow())
                 return (T)Form.Invoke(f);
         }
