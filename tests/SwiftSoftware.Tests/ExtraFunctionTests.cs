@@ -93,10 +93,7 @@ namespace SwiftSoftware.Tests
             using (var window = new Window())
             {
                 window.Get();
-                window.Form.BeginInvoke(new Action(window.Field<Button>("buttonNew").PerformClick));
-                Form question = window.Dialog();
-                Assert.Equal(Window.Resource("AreYouSure"), window.Call(() => question.Text));
-                window.Call(() => question.Close());
+                Assert.Equal(Window.Resource("AreYouSure"), window.Dialog(window.Field<Button>("buttonNew").PerformClick)[0]);
                 string file = Path.GetTempFileName();
                 Download(window, Form1.DownloadType.New, file);
                 Assert.Equal(new[] { Header }.Concat(Records.Skip(2)), File.ReadAllLines(file));

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -50,10 +49,7 @@ namespace SwiftSoftware.Tests
         {
             using (var window = new Window())
             {
-                window.Form.BeginInvoke(new Action(window.Field<ToolStripMenuItem>("aboutToolStripMenuItem1").PerformClick));
-                Form about = window.Dialog();
-                string[] texts = window.Call(() => about.Controls.Cast<Control>().Select(c => c.Text).ToArray());
-                window.Call(() => about.Close());
+                string[] texts = window.Dialog(window.Field<ToolStripMenuItem>("aboutToolStripMenuItem1").PerformClick);
                 Assert.Contains("SwiftSoftware", texts);
                 Assert.Contains("V1.0.0", texts);
             }
@@ -71,11 +67,7 @@ namespace SwiftSoftware.Tests
                     Func<string, string[]> check = version =>
                     {
                         File.WriteAllText(feed, version);
-                        window.Form.BeginInvoke(new Action(window.Field<ToolStripMenuItem>("checkForUpdatesToolStripMenuItem").PerformClick));
-                        Form updates = window.Dialog();
-                        string[] texts = window.Call(() => updates.Controls.Cast<Control>().Select(c => c.Text).ToArray());
-                        window.Call(() => updates.Close());
-                        return texts;
+                        return window.Dialog(window.Field<ToolStripMenuItem>("checkForUpdatesToolStripMenuItem").PerformClick);
                     };
                     Assert.Contains("An update is available.", check("1.0.1"));
                     Assert.Contains("You have the newest version.", check("1.0.0"));

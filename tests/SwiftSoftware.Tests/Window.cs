@@ -106,12 +106,24 @@ namespace SwiftSoftware.Tests
             }
         }
 
-        /// <summary>Waits for a form other than Form1, such as a message box, and returns it.</summary>
-        public Form Dialog()
+        /// <summary>The forms shown over Form1, such as message boxes; call on the UI thread.</summary>
+        IEnumerable<Form> OpenDialogs => Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible);
+
+        /// <summary>
+        /// Starts something that shows a dialog, waits for the dialog and closes it, and returns
+        /// its caption and the texts of its controls.
+        /// </summary>
+        public string[] Dialog(Action start)
         {
+            Form.BeginInvoke(start);
             Form dialog = null;
-            WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible)) != null);
-            return dialog;
+            WaitFor(() => (dialog = OpenDialogs.FirstOrDefault()) != null);
+            return Call(() =>
+            {
+                string[] texts = new[] { dialog.Text }.Concat(dialog.Controls.Cast<Control>().Select(c => c.Text)).ToArray();
+                dialog.Close();
+                return texts;
+            });
         }
 
         /// <summary>
@@ -125,7 +137,7 @@ namespace SwiftSoftware.Tests
             Call(start);
             WaitFor(() =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToList())
+                foreach (Form dialog in OpenDialogs.ToList())
                 {
                     Dialogs.Add(dialog.Text);
                     dialog.Close();
