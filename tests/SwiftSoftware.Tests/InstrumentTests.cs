@@ -60,7 +60,7 @@ namespace SwiftSoftware.Tests
                 Assert.True(window.Call(() => window.Field<Panel>("panelAdv").Visible));
                 window.Call(() => ports.SelectedIndex = 1);
                 // The silent first port would cost a whole timeout before the second is tried.
-                typeof(Form1).GetField("DefaultTimeout", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, 10000);
+                Window.DefaultTimeout(10000);
                 var watch = Stopwatch.StartNew();
                 Assert.EndsWith(Window.Line("GetSuccess"), window.Get());
                 Assert.True(watch.ElapsedMilliseconds < 10000);

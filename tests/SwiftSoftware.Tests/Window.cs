@@ -36,7 +36,7 @@ namespace SwiftSoftware.Tests
 
         public Window()
         {
-            typeof(Form1).GetField("DefaultTimeout", Members).SetValue(null, 500);
+            DefaultTimeout(500);
             var shown = new ManualResetEventSlim();
             UiThread.Add(() =>
             {
@@ -47,6 +47,9 @@ namespace SwiftSoftware.Tests
             });
             Assert.True(shown.Wait(20000), "Form1 did not open");
         }
+
+        /// <summary>Sets Form1's silence allowed before a resend or a port change.</summary>
+        public static void DefaultTimeout(int milliseconds) => typeof(Form1).GetField("DefaultTimeout", Members).SetValue(null, milliseconds);
 
         /// <summary>Points the instrument stand-in at a copy of its sample state, or at the given lines.</summary>
         public static string Instrument(params string[] lines)
