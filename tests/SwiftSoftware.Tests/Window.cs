@@ -34,8 +34,13 @@ namespace SwiftSoftware.Tests
             thread.Start();
         }
 
+        /// <summary>The window of the test before, which must have closed to free the UI thread.</summary>
+        static Window previous;
+
         public Window()
         {
+            Assert.True(previous == null || previous.closed.IsSet, "The previous test's Form1 did not close and holds the UI thread");
+            previous = this;
             DefaultTimeout(500);
             var shown = new ManualResetEventSlim();
             UiThread.Add(() =>
@@ -99,12 +104,12 @@ namespace SwiftSoftware.Tests
         public static string Line(string name) => Resource(name).Replace("{0}", "").Replace("{1}", "").Trim();
 
         /// <summary>Waits until the condition holds on the UI thread.</summary>
-        public void WaitFor(Func<bool> condition, int milliseconds = 20000)
+        public void WaitFor(Func<bool> condition, int milliseconds = 20000, string failure = "timed out")
         {
             var watch = Stopwatch.StartNew();
             while (!Call(condition))
             {
-                Assert.True(watch.ElapsedMilliseconds < milliseconds, "timed out");
+                Assert.True(watch.ElapsedMilliseconds < milliseconds, failure);
                 Thread.Sleep(50);
             }
         }
@@ -121,12 +126,20 @@ namespace SwiftSoftware.Tests
             Form.BeginInvoke(start);
             Form dialog = null;
             WaitFor(() => (dialog = OpenDialogs.FirstOrDefault()) != null);
-            return Call(() =>
-            {
-                string[] texts = new[] { dialog.Text }.Concat(dialog.Controls.Cast<Control>().Select(c => c.Text)).ToArray();
-                dialog.Close();
-                return texts;
-            });
+            string[] texts = Call(() => new[] { dialog.Text }.Concat(dialog.Controls.Cast<Control>().Select(c => c.Text)).ToArray());
+            Close(dialog);
+            return texts;
+        }
+
+        /// <summary>
+        /// Closes a dialog and waits until ShowDialog has returned: it destroys the dialog's
+        /// handle once its modal loop has ended. Under Mono that loop can run on after the close,
+        /// and a Form1 closed inside it never returns from Application.Run.
+        /// </summary>
+        void Close(Form dialog)
+        {
+            string caption = Call(() => { dialog.Close(); return dialog.Text; });
+            WaitFor(() => !dialog.IsHandleCreated, 10000, $"The dialog \"{caption}\" did not close");
         }
 
         /// <summary>
@@ -157,9 +170,12 @@ namespace SwiftSoftware.Tests
 
         public void Dispose()
         {
-            if (!closed.IsSet)
-                Form.BeginInvoke(new Action(Form.Close));
-            closed.Wait(20000);
+            if (closed.IsSet)
+                return;
+            foreach (Form dialog in Call(() => OpenDialogs.ToList()))
+                Close(dialog);
+            Form.BeginInvoke(new Action(Form.Close));
+            Assert.True(closed.Wait(10000), "Form1 did not close");
         }
     }
 }
