@@ -19,7 +19,7 @@ namespace SwiftSoftware
         #region Variabls
         /// <summary>
         /// This is the number of milliseconds of silence allowed before a resend or a port change.
-        /// It is measured from the last send or the last received chunk.
+        /// It is measured from the last send or, outside a GET, the last received chunk.
         /// </summary>
         private static int DefaultTimeout = 3000;   //3 second default timeout
         #region Event Timer
@@ -387,7 +387,8 @@ namespace SwiftSoftware
         /// Controls.Clear and InitializeComponent rebuild every control under the new UI culture,
         /// so localized resources are loaded. Everything shown before is lost, including history
         /// and fetched values, and do_Rev sets the version text again. A setting outside 0 to 3
-        /// leaves the controls as the constructor built them.
+        /// leaves the controls as the constructor built them. The old controls, timer and port are
+        /// disposed before the rebuild.
         /// </summary>
         private void do_Language()
         {
@@ -396,24 +397,36 @@ namespace SwiftSoftware
             {
                 case 0:
                     System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
+                    components.Dispose();
+                    for (int i = Controls.Count - 1; i >= 0; i--)
+                        Controls[i].Dispose();
                     Controls.Clear();
                     InitializeComponent();
                     toolStripMenuItemEnglish.Checked = true;
                     break;
                 case 1:
                     System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("zh-Hans");
+                    components.Dispose();
+                    for (int i = Controls.Count - 1; i >= 0; i--)
+                        Controls[i].Dispose();
                     Controls.Clear();
                     InitializeComponent();
                     toolStripMenuItemChinese.Checked = true;
                     break;
                 case 2:
                     System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("es");
+                    components.Dispose();
+                    for (int i = Controls.Count - 1; i >= 0; i--)
+                        Controls[i].Dispose();
                     Controls.Clear();
                     InitializeComponent();
                     toolStripMenuItemSpanish.Checked = true;
                     break;
                 case 3:
                     System.Threading.Thread.CurrentThread.CurrentUICulture= new System.Globalization.CultureInfo("pt-BR");
+                    components.Dispose();
+                    for (int i = Controls.Count - 1; i >= 0; i--)
+                        Controls[i].Dispose();
                     Controls.Clear();
                     InitializeComponent();
                     portuguêsToolStripMenuItemPort.Checked = true;
@@ -454,18 +467,28 @@ namespace SwiftSoftware
                 sp.Open();
             sp.Write(s);
         }
+        /// <summary>
+        /// The state machines share the port, the reply callback, the stopwatch and the error
+        /// count, so a run starts only while no other is busy.
+        /// </summary>
+        private bool is_busy()
+        {
+            return backgroundWorkerGET.IsBusy || backgroundWorkerSET.IsBusy || backgroundWorkerSetClock.IsBusy || backgroundWorkerClear.IsBusy || backgroundWorkerAllData.IsBusy || backgroundWorkerZero.IsBusy;
+        }
 
         #region Serial Port
         /// <summary>
-        /// This runs on the serial port's own thread, not the UI thread. Every chunk restarts the
-        /// stopwatch, so each timeout counts silence since the last bytes arrived, not time since
-        /// the request was sent. Text builds up in sb until a line feed arrives. Each complete line
-        /// goes to CallbackResponse, and anything after the last line feed waits in sb for a later
-        /// event.
+        /// This runs on the serial port's own thread, not the UI thread. Outside a GET every chunk
+        /// restarts the stopwatch, so each timeout counts silence since the last bytes arrived, not
+        /// time since the request was sent. A GET counts from the request, so a port whose device
+        /// never stops sending is still left after the timeout. Text builds up in sb until a line
+        /// feed arrives. Each complete line goes to CallbackResponse, and anything after the last
+        /// line feed waits in sb for a later event.
         /// </summary>
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            do_timer();
+            if (!backgroundWorkerGET.IsBusy)
+                do_timer();
             string SS = "";
             string s = sp.ReadExisting();
             for (int i = 0; i < s.Length; i++)
@@ -518,7 +541,7 @@ namespace SwiftSoftware
         {
             //if state machine is not doing anything starts state machine
             //if state machine is running cancel the running state machine
-            if (!backgroundWorkerGET.IsBusy)
+            if (!is_busy())
             {
                 currentIndex = 0;
                 theSerialPortNames = SerialPort.GetPortNames();     //gets all the COM ports available default COM
@@ -551,7 +574,7 @@ namespace SwiftSoftware
                     backgroundWorkerGET.RunWorkerAsync();               //runs state machine for device discovery
                 }
             }
-            else
+            else if (backgroundWorkerGET.IsBusy)
             {
                 buttonGet.Text = Properties.Resources.GET;
                 currentError = Properties.Resources.CancelByUser;                 //user has hit the cancel button
@@ -593,10 +616,13 @@ namespace SwiftSoftware
                         do_timer();
                         // Each send state sets CallbackResponse before the port is opened and
                         // written to, so a reply is routed to the handler for the request just
-                        // sent.
+                        // sent. Where the reply moves the state on, the wait state is set before
+                        // the write, so a quick reply's next state is not overwritten.
                         CallbackResponse = do_RV_Response;              //Callback function for Serial port
-                        write_serial(string.Format("{0}RV{1}", ESC, CR));   //sends Revision request to Swift
+                        if (!sp.IsOpen)
+                            sp.Open();
                         currentGETState = GetDevice.RVResponse;
+                        write_serial(string.Format("{0}RV{1}", ESC, CR));   //sends Revision request to Swift
                         break;
                     case GetDevice.RVResponse:                          //RVResponse = Revision Response
                         // A timeout here means this port gave no usable reply. Discovery moves to
@@ -630,8 +656,8 @@ namespace SwiftSoftware
                         CallbackResponse = do_SS_Response;              //Callback function for Serial port
                         if (!sp.IsOpen)
                             sp.Open();
-                        sp.Write(string.Format("{0}SS{1}", ESC, CR));
                         currentGETState = GetDevice.SSResponse;
+                        sp.Write(string.Format("{0}SS{1}", ESC, CR));
                         break;
                     case GetDevice.SSResponse:                          //SSResponse = Serial Number Response
                         if (sw.ElapsedMilliseconds > DefaultTimeout && sw.ElapsedMilliseconds != 0)
@@ -659,8 +685,8 @@ namespace SwiftSoftware
                         CallbackResponse = do_TUList_Response;          //Callback function for Serial port
                         if (!sp.IsOpen)
                             sp.Open();
-                        sp.Write(string.Format("{0}TU ?{1}", ESC, CR)); //Gets Temperature Units and order on Swift (example: C/K/F or F/C/K or C/F/K) 
                         currentGETState = GetDevice.TUListResponse;
+                        sp.Write(string.Format("{0}TU ?{1}", ESC, CR)); //Gets Temperature Units and order on Swift (example: C/K/F or F/C/K or C/F/K) 
                         break;
                     case GetDevice.TUListResponse:                      //TUListResponse = Temperature Units List Response
                         if (sw.ElapsedMilliseconds > DefaultTimeout && sw.ElapsedMilliseconds != 0)
@@ -681,8 +707,10 @@ namespace SwiftSoftware
                         do_timer();
                         update_status(Properties.Resources.GettingTempUnits);
                         CallbackResponse = do_TU_Response;              //Callback function for Serial port
-                        write_serial(string.Format("{0}TU{1}", ESC, CR));   //gets current Temperature Unit setting from Swift
+                        if (!sp.IsOpen)
+                            sp.Open();
                         currentGETState = GetDevice.TUResponse;
+                        write_serial(string.Format("{0}TU{1}", ESC, CR));   //gets current Temperature Unit setting from Swift
                         break;
                     case GetDevice.TUResponse:                          //TUResponse = Temperature Units Response
                         if (sw.ElapsedMilliseconds > DefaultTimeout && sw.ElapsedMilliseconds != 0)
@@ -705,8 +733,8 @@ namespace SwiftSoftware
                         CallbackResponse = do_PUList_Response;          //Callback function for Serial port
                         if (!sp.IsOpen)
                             sp.Open();
-                        sp.Write(string.Format("{0}PU ?{1}", ESC, CR)); //Gets Pressure Units and order on Swift (example: Pa/Kpa/hPa or hPa/Pa/Kpa or Pa/Kpa/hPa)
                         currentGETState = GetDevice.PUListResponse;
+                        sp.Write(string.Format("{0}PU ?{1}", ESC, CR)); //Gets Pressure Units and order on Swift (example: Pa/Kpa/hPa or hPa/Pa/Kpa or Pa/Kpa/hPa)
                         break;
                     case GetDevice.PUListResponse:                      //PUListResponse = Pressure Units List Response
                         if (sw.ElapsedMilliseconds > DefaultTimeout && sw.ElapsedMilliseconds != 0)
@@ -727,8 +755,10 @@ namespace SwiftSoftware
                         do_timer();
                         update_status(Properties.Resources.GettingPresUnits);
                         CallbackResponse = do_PU_Response;              //Callback function for Serial port
-                        write_serial(string.Format("{0}PU{1}",ESC,CR));//gets current Pressure Unit setting from Swift
+                        if (!sp.IsOpen)
+                            sp.Open();
                         currentGETState = GetDevice.PUResponse;
+                        write_serial(string.Format("{0}PU{1}",ESC,CR));//gets current Pressure Unit setting from Swift
                         break;
                     case GetDevice.PUResponse:                          //PUResponse = Pressure Units Response
                         if (sw.ElapsedMilliseconds > DefaultTimeout && sw.ElapsedMilliseconds != 0)
@@ -751,8 +781,8 @@ namespace SwiftSoftware
                         CallbackResponse = do_FTList_Response;          //Callback function for Serial port
                         if (!sp.IsOpen)
                             sp.Open();
-                        sp.Write(string.Format("{0}FT ?{1}", ESC, CR));   //gets Flow Type list from Swift (example: LPM/SLPM)
                         currentGETState = GetDevice.FTListResponse;
+                        sp.Write(string.Format("{0}FT ?{1}", ESC, CR));   //gets Flow Type list from Swift (example: LPM/SLPM)
                         break;
                     case GetDevice.FTListResponse:                          //FTListResponse = Flow Type List Response
                         if (sw.ElapsedMilliseconds > DefaultTimeout && sw.ElapsedMilliseconds != 0)
@@ -798,7 +828,8 @@ namespace SwiftSoftware
             catch (Exception ex)
             {
                 // An exception, such as a port that cannot be opened, skips to the next port. The
-                // state is left as it was, so the same request is sent again on the new port.
+                // state is left as it was: after a failed open the same request is sent again on
+                // the new port, and after a failed write the wait state times out there.
                 // After the last port the run ends, with this exception's message as the error.
                 currentIndex++;
                 if (sp.IsOpen)
@@ -875,8 +906,8 @@ namespace SwiftSoftware
             if (s.Contains("Swift"))
             {
                 currentDevice.Revision = s.Replace("\n", "").Replace("\r", "");
-                // This records the entry at the current scan position in theSerialPortNames.
-                currentDevice.PortName = theSerialPortNames[currentIndex];
+                // This records the port the reply came on.
+                currentDevice.PortName = sp.PortName;
                 currentGETState = GetDevice.SS;
             }
         }
@@ -1048,22 +1079,22 @@ namespace SwiftSoftware
         }
         private void init_SET_StateMachine()
         {
-            //copies values to pass through to state machine because values can not be access from background thread
-            IdxTU = comboBoxTU.SelectedIndex;
-            IdxPU = comboBoxPU.SelectedIndex;
-            IdxFT = comboBoxFT.SelectedIndex;
-            SetConfig = false;
-
-            currentSETState = SetDevice.TU;
-
-            if (!backgroundWorkerSET.IsBusy)
+            if (!is_busy())
             {
+                //copies values to pass through to state machine because values can not be access from background thread
+                IdxTU = comboBoxTU.SelectedIndex;
+                IdxPU = comboBoxPU.SelectedIndex;
+                IdxFT = comboBoxFT.SelectedIndex;
+                SetConfig = false;
+
+                currentSETState = SetDevice.TU;
+
                 errorCount = 0;
                 update_status(Properties.Resources.SetTU);
                 buttonSet.Text = Properties.Resources.Cancel;
                 backgroundWorkerSET.RunWorkerAsync();               //runs state machine
             }
-            else
+            else if (backgroundWorkerSET.IsBusy)
             {
                 buttonSet.Text = Properties.Resources.SET;
                 currentError = Properties.Resources.CancelByUser;
@@ -1081,10 +1112,10 @@ namespace SwiftSoftware
                         CallbackResponse = do_SET_TU;                    //callback for Set TU response
                         if (!sp.IsOpen)
                             sp.Open();
+                        currentSETState = SetDevice.TUResponse;
                         // This sends the list position. For example, position 2 becomes ESC, "TU
                         // 2", CR.
                         sp.Write(string.Format("{0}TU {1}{2}", ESC, IdxTU, CR));                //tells Swift to set Temperature Unit with user selected index
-                        currentSETState = SetDevice.TUResponse;
                         break;
                     case SetDevice.TUResponse:
                         if (sw.ElapsedMilliseconds > DefaultTimeout && sw.ElapsedMilliseconds != 0)
@@ -1107,8 +1138,8 @@ namespace SwiftSoftware
                         CallbackResponse = do_SET_PU;                              //callback for Set PU response
                         if (!sp.IsOpen)
                             sp.Open();
-                        sp.Write(string.Format("{0}PU {1}{2}", ESC, IdxPU, CR));                //tells Swift to set Pressure Unit with user selected index
                         currentSETState = SetDevice.PUResponse;
+                        sp.Write(string.Format("{0}PU {1}{2}", ESC, IdxPU, CR));                //tells Swift to set Pressure Unit with user selected index
                         break;
                     case SetDevice.PUResponse:
                         if (sw.ElapsedMilliseconds > DefaultTimeout && sw.ElapsedMilliseconds != 0)
@@ -1253,12 +1284,12 @@ namespace SwiftSoftware
             }
         }
         /// <summary>
-        /// Clicking either clock button while a run is active cancels that run instead of starting
-        /// another.
+        /// Clicking either clock button while a clock run is active cancels that run instead of
+        /// starting another.
         /// </summary>
         private void init_SetClock_StateMachine(bool fromDate)
         {
-            if (!backgroundWorkerSetClock.IsBusy)
+            if (!is_busy())
             {
                 errorCount = 0;
                 SetClockSuccess = false;
@@ -1373,7 +1404,7 @@ namespace SwiftSoftware
         }
         private void init_ClearMemory_StateMachine()
         {
-            if (!backgroundWorkerClear.IsBusy)
+            if (!is_busy())
             {
                 errorCount = 0;
                 ClearMem = false;
@@ -1493,6 +1524,8 @@ namespace SwiftSoftware
             if (DownloadedData.Count > 1)
             {
                 toolStripStatusLabelStatus.Text = Properties.Resources.WritingData;
+                if (WriteToFile.check_if_file_exists(currentFilePath))
+                    WriteToFile.delete_file(currentFilePath);
                 WriteToFile.Write_Data_To_File(currentFilePath, DownloadedData);
                 listBoxHistory.Items.Add(string.Format(Properties.Resources.DownloadComplete, DateTime.Now.ToShortDateString(), DateTime.Now.ToShortTimeString()));
                 toolStripStatusLabelStatus.Text = string.Empty;
@@ -1522,10 +1555,8 @@ namespace SwiftSoftware
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     currentFilePath = saveFileDialog.FileName;
-                    // Any file at the chosen path is deleted before the run starts. The new file
-                    // is written only when the download completes with data.
-                    if (WriteToFile.check_if_file_exists(currentFilePath))
-                        WriteToFile.delete_file(currentFilePath);
+                    // Any file at the chosen path is replaced only when the download completes
+                    // with data.
                     currentDownloadType = DownloadType.All;
                     init_ALL_StateMachine();
                 }
@@ -1537,7 +1568,7 @@ namespace SwiftSoftware
         /// </summary>
         private void init_ALL_StateMachine()
         {
-            if (!backgroundWorkerAllData.IsBusy)
+            if (!is_busy())
             {
                 errorCount = 0;
                 currentError = string.Empty;
@@ -1556,12 +1587,12 @@ namespace SwiftSoftware
                 {
                     case DownloadDataAll.QH:
                         do_timer();
-                        toolStripStatusLabelStatus.Text = Properties.Resources.GetHeader;
+                        update_status(Properties.Resources.GetHeader);
                         CallbackResponse = do_QH_Response;                    //callback for header response
                         if (!sp.IsOpen)
                             sp.Open();
-                        sp.Write(string.Format("{0}QH{1}", ESC, CR));                //Gets the header
                         currentAllDataState = DownloadDataAll.QHResponse;
+                        sp.Write(string.Format("{0}QH{1}", ESC, CR));                //Gets the header
                         break;
                     case DownloadDataAll.QHResponse:
                         if (sw.ElapsedMilliseconds > DefaultTimeout && sw.ElapsedMilliseconds != 0)
@@ -1580,7 +1611,7 @@ namespace SwiftSoftware
                         break;
                     case DownloadDataAll.Two:
                         do_timer();
-                        toolStripStatusLabelStatus.Text = Properties.Resources.DownloadingData;
+                        update_status(Properties.Resources.DownloadingData);
                         CallbackResponse = do_2_Response;                    //callback for data response
                         if (!sp.IsOpen)
                             sp.Open();
@@ -1598,7 +1629,7 @@ namespace SwiftSoftware
                         break;
                     case DownloadDataAll.Three:
                         do_timer();
-                        toolStripStatusLabelStatus.Text = Properties.Resources.DownloadingData;
+                        update_status(Properties.Resources.DownloadingData);
                         CallbackResponse = do_2_Response;                    //callback for data response
                         if (!sp.IsOpen)
                             sp.Open();
@@ -1608,7 +1639,7 @@ namespace SwiftSoftware
                         break;
                     case DownloadDataAll.Four:
                         do_timer();
-                        toolStripStatusLabelStatus.Text = Properties.Resources.DownloadingData;
+                        update_status(Properties.Resources.DownloadingData);
                         CallbackResponse = do_2_Response;                    //callback for data response
                         if (!sp.IsOpen)
                             sp.Open();
@@ -1671,8 +1702,6 @@ namespace SwiftSoftware
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     currentFilePath = saveFileDialog.FileName;
-                    if (WriteToFile.check_if_file_exists(currentFilePath))
-                        WriteToFile.delete_file(currentFilePath);
                     currentDownloadType = DownloadType.New;
                     init_ALL_StateMachine();
                 }
@@ -1691,8 +1720,6 @@ namespace SwiftSoftware
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     currentFilePath = saveFileDialog.FileName;
-                    if (WriteToFile.check_if_file_exists(currentFilePath))
-                        WriteToFile.delete_file(currentFilePath);
                     currentDownloadType = DownloadType.From;
                     init_ALL_StateMachine();
                 }
@@ -1746,7 +1773,7 @@ namespace SwiftSoftware
         }
         private void init_ZERO_StateMachine()
         {
-            if (!backgroundWorkerZero.IsBusy)
+            if (!is_busy())
             {
                 errorCount = 0;
                 SetZero = false;

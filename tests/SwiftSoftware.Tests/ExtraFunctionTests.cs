@@ -80,7 +80,16 @@ namespace SwiftSoftware.Tests
             {
                 window.Get();
                 string file = Path.GetTempFileName();
-                Assert.EndsWith(Window.Line("DownloadComplete"), Download(window, Form1.DownloadType.All, file));
+                // With the check Windows makes under a debugger, a control changed from the worker fails the download.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    Assert.EndsWith(Window.Line("DownloadComplete"), Download(window, Form1.DownloadType.All, file));
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
                 Assert.Equal(new[] { Header }.Concat(Records), File.ReadAllLines(file));
             }
         }
