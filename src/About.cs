@@ -1,4 +1,3 @@
-using System;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -11,9 +10,9 @@ namespace SwiftSoftware
             InitializeComponent();
             //shows the name, version and copyright of the software
             Assembly assembly = Assembly.GetExecutingAssembly();
-            labelProductName.Text = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute))).Product;
+            labelProductName.Text = assembly.GetCustomAttribute<AssemblyProductAttribute>().Product;
             labelVersion.Text = string.Format("V{0}", assembly.GetName().Version.ToString(3));
-            labelCopyright.Text = ((AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyCopyrightAttribute))).Copyright;
+            labelCopyright.Text = assembly.GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright;
         }
     }
 }

@@ -375,13 +375,8 @@ namespace SwiftSoftware
         private void do_Rev()
         {
             //gets the version of the software and puts on status bar
-            Assembly assembly = Assembly.GetExecutingAssembly();
-            AssemblyName assemblyName = assembly.GetName();
-            int major = assemblyName.Version.Major;
-            int minor = assemblyName.Version.Minor;
-            int build = assemblyName.Version.Build;
-            int revision = assemblyName.Version.Revision;
-            toolStripStatusLabelVersion.Text = string.Format("V{0}.{1}.{2}", major, minor, build);
+            Version version = Assembly.GetExecutingAssembly().GetName().Version;
+            toolStripStatusLabelVersion.Text = string.Format("V{0}.{1}.{2}", version.Major, version.Minor, version.Build);
         }
         /// <summary>
         /// Controls.Clear and InitializeComponent rebuild every control under the new UI culture,
@@ -1277,7 +1272,7 @@ namespace SwiftSoftware
         private void button1_Click(object sender, EventArgs e)
         {
             //double check if user wants to clock
-            DialogResult dr = MessageBox.Show(string.Format(Properties.Resources.AreYouSureClock), Properties.Resources.AreYouSure, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = MessageBox.Show(Properties.Resources.AreYouSureClock, Properties.Resources.AreYouSure, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
                 init_SetClock_StateMachine(false);
@@ -1396,7 +1391,7 @@ namespace SwiftSoftware
         private void buttonClear_Click(object sender, EventArgs e)
         {
             //double check if user wants to clear
-            DialogResult dr = MessageBox.Show(string.Format(Properties.Resources.AreYouSureClear), Properties.Resources.AreYouSure, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = MessageBox.Show(Properties.Resources.AreYouSureClear, Properties.Resources.AreYouSure, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
                 init_ClearMemory_StateMachine();
@@ -1545,7 +1540,7 @@ namespace SwiftSoftware
         private void buttonAll_Click(object sender, EventArgs e)
         {
             //double check if user wants to download
-            DialogResult dr = MessageBox.Show(string.Format(Properties.Resources.AreYouSureALL), Properties.Resources.AreYouSure, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = MessageBox.Show(Properties.Resources.AreYouSureALL, Properties.Resources.AreYouSure, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
                 SaveFileDialog saveFileDialog = new SaveFileDialog
@@ -1692,7 +1687,7 @@ namespace SwiftSoftware
         private void buttonNew_Click(object sender, EventArgs e)
         {
             //double check if user wants to download
-            DialogResult dr = MessageBox.Show(string.Format(Properties.Resources.AreYouSureNew), Properties.Resources.AreYouSure, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = MessageBox.Show(Properties.Resources.AreYouSureNew, Properties.Resources.AreYouSure, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
                 SaveFileDialog saveFileDialog = new SaveFileDialog
@@ -1731,7 +1726,7 @@ namespace SwiftSoftware
         private void buttonZero_Click(object sender, EventArgs e)
         {
             //double check if user wants to zero
-            DialogResult dr = MessageBox.Show(string.Format(Properties.Resources.OnlyZeroIf), Properties.Resources.AreYouSure, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = MessageBox.Show(Properties.Resources.OnlyZeroIf, Properties.Resources.AreYouSure, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
                 init_ZERO_StateMachine();
