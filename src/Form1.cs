@@ -484,7 +484,7 @@ namespace SwiftSoftware
         {
             if (!backgroundWorkerGET.IsBusy)
                 do_timer();
-            string SS = "";
+            string line = "";
             string s = sp.ReadExisting();
             for (int i = 0; i < s.Length; i++)
             {
@@ -492,13 +492,13 @@ namespace SwiftSoftware
                 if (c == LF)
                 {
                     sb.Append(c);
-                    SS = sb.ToString();
-                    Console.Write(SS);
+                    line = sb.ToString();
+                    Console.Write(line);
                     sb.Clear();
                     // Only CR LF pairs are removed, so a lone CR or LF stays in the string;
                     // do_RV_Response strips each one separately for that reason. A line holding
                     // only CR LF reaches the handler as an empty string.
-                    CallbackResponse(SS.Replace("\r\n", ""));
+                    CallbackResponse(line.Replace("\r\n", ""));
                 }
                 else
                     sb.Append(c);
@@ -935,8 +935,8 @@ namespace SwiftSoftware
                     comboBoxTU.Items.Clear();
                     foreach (var p in eachP)
                     {
-                        string[] xx = p.Split('-');
-                        comboBoxTU.Items.Add(xx[1]);
+                        string[] parts = p.Split('-');
+                        comboBoxTU.Items.Add(parts[1]);
                     }
                 }));
                 currentGETState = GetDevice.TU;
@@ -948,12 +948,12 @@ namespace SwiftSoftware
             string[] info = s.Split(' ');
             if (s.Contains("TU"))
             {
-                string[] min = info[1].Split('-');
+                string[] parts = info[1].Split('-');
                 // The number before the dash becomes comboBoxTU.SelectedIndex after the run, and
                 // SET sends that position back unchanged. The device's numbers must therefore
                 // match positions in the list built from "TU ?". For example "TU 2-K" selects the
                 // third entry.
-                currentDevice.TempIndex = int.Parse(min[0]);
+                currentDevice.TempIndex = int.Parse(parts[0]);
                 currentGETState = GetDevice.PUList;
             }
         }
@@ -969,8 +969,8 @@ namespace SwiftSoftware
                     comboBoxPU.Items.Clear();
                     foreach (var p in eachP)
                     {
-                        string[] xx = p.Split('-');
-                        comboBoxPU.Items.Add(xx[1]);
+                        string[] parts = p.Split('-');
+                        comboBoxPU.Items.Add(parts[1]);
                     }
                 }));
                 currentGETState = GetDevice.PU;
@@ -982,10 +982,10 @@ namespace SwiftSoftware
             string[] info = s.Split(' ');
             if (s.Contains("PU"))
             {
-                string[] min = info[1].Split('-');
+                string[] parts = info[1].Split('-');
                 // This follows the same rule as TempIndex: the number must match a position in the
                 // list built from "PU ?".
-                currentDevice.PressIndex = int.Parse(min[0]);
+                currentDevice.PressIndex = int.Parse(parts[0]);
                 currentGETState = GetDevice.FTList;
             }
         }
@@ -1001,8 +1001,8 @@ namespace SwiftSoftware
                     comboBoxFT.Items.Clear();
                     foreach (var p in eachP)
                     {
-                        string[] xx = p.Split('-');
-                        comboBoxFT.Items.Add(xx[1]);
+                        string[] parts = p.Split('-');
+                        comboBoxFT.Items.Add(parts[1]);
                     }
                 }));
                 currentGETState = GetDevice.FT;
@@ -1014,10 +1014,10 @@ namespace SwiftSoftware
             string[] info = s.Split(' ');
             if (s.Contains("FT"))
             {
-                string[] min = info[1].Split('-');
+                string[] parts = info[1].Split('-');
                 // This follows the same rule as TempIndex, against the list built from "FT ?".
                 // This reply is the last step, so it also ends the run.
-                currentDevice.FlowIndex = int.Parse(min[0]);
+                currentDevice.FlowIndex = int.Parse(parts[0]);
 
                 // GetConfig is the only success signal. Any other end of the run, including a user
                 // cancel, is reported as a failure.
